@@ -256,7 +256,7 @@ namespace XLua
                 string key = a[1].String;
                 string full = prefix.Length == 0 ? key : prefix + "." + key;
                 var type = FindType(full);
-                var value = type != null ? UserData.CreateStatic(type) : Namespace(full);
+                var value = type != null ? UserData.CreateStatic(UserData.GetDescriptorForType(type, false) ?? UserData.RegisterType(type)) : Namespace(full);
                 table.Set(key, value);
                 return value;
             });
