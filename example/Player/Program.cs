@@ -1,5 +1,6 @@
 // The host's part, as the engine plays it on the device: sets the engine's paths, starts the server
-// stand-in on a free loopback port (update files from update/), creates the start scene's Main object
+// stand-in on a free loopback port (update files from update/, accounts, tracking), creates the start
+// scene's objects (the account SDK's and Main)
 // and runs frames until the App exists or a frame limit is reached. The log is printed as it goes.
 // Usage: dotnet run --project example/Player [-- DATA_FOLDER]   (the device's storage; kept between starts)
 using System;
@@ -22,9 +23,19 @@ static class Program
         using (var server = new StandInServer(Path.Combine(AppContext.BaseDirectory, "update")))
         {
             server.Start();
-            Environment.SetEnvironmentVariable("UNITY_HOSTS", "update.game.local=127.0.0.1:" + server.Port);
+            // The code's own server names resolve to the stand-in.
+            Environment.SetEnvironmentVariable("UNITY_HOSTS", string.Join(",",
+                new[] { "update.game.local", "account-api.cylefen.com", "api-rest.tracking.example" }.Select(h => h + "=127.0.0.1:" + server.Port)));
             Console.WriteLine("host: data in " + data + ", server stand-in on " + server.BaseUrl);
 
+            // The start scene: the account SDK's objects, as its prefab holds them, and Main.
+            var sdk = new GameObject("SWSDK");
+            sdk.AddComponent<SWSDK>();
+            sdk.AddComponent<DalneRio.SWSDKCore>();
+            sdk.AddComponent<DalneRio.SWNotificationManager>();
+            sdk.AddComponent<DalneRio.SWXSellManager>();
+            sdk.AddComponent<DalneRio.SWRestApiHelper>();
+            sdk.AddComponent<DalneRio.SWAccessManager>();
             new GameObject("Main").AddComponent<Main>();
             for (int frame = 0; frame < 600; frame++)
             {

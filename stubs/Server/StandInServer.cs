@@ -1,6 +1,7 @@
 // Stand-in for the game's servers: one small HTTP server (HttpListener, 127.0.0.1 only, a free port).
 // It serves the update files from a folder: /hotfix/version.txt, /hotfix/files.txt (the folder's own
-// files.txt if it has one, else each file with its MD5, computed) and the files themselves.
+// files.txt if it has one, else each file with its MD5, computed) and the files themselves; the
+// account API, the account pages and the tracking endpoint are in Accounts.cs.
 using System;
 using System.IO;
 using System.Linq;
@@ -12,7 +13,7 @@ using System.Threading;
 
 namespace StandIn
 {
-    public class StandInServer : IDisposable
+    public partial class StandInServer : IDisposable
     {
         HttpListener listener;
         Thread thread;
@@ -53,7 +54,7 @@ namespace StandIn
         {
             string path = Uri.UnescapeDataString(context.Request.Url.AbsolutePath);
             if (path.StartsWith("/hotfix/")) { ServeUpdate(context, path.Substring("/hotfix/".Length)); return; }
-            Reply(context, 404, "not found");
+            if (!HandleAccount(context, path)) Reply(context, 404, "not found");
         }
 
         void ServeUpdate(HttpListenerContext context, string name)

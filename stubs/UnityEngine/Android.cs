@@ -126,6 +126,7 @@ namespace UnityEngine
 
         internal static void RunUiThread()
         {
+            RunTabs();
             while (true)
             {
                 AndroidJavaRunnable r;

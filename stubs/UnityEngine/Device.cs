@@ -31,6 +31,14 @@ namespace UnityEngine
         public static readonly List<Dictionary<string, string>> HelpShiftMetadata = new List<Dictionary<string, string>>();
         public static readonly List<Intent> StartedIntents = new List<Intent>();
         public static string Clipboard;
+        /// <summary>Pages opened in a custom tab, in order.</summary>
+        public static readonly List<string> OpenedTabs = new List<string>();
+        /// <summary>When set, the user closes each tab without finishing the page.</summary>
+        public static bool UserClosesTabs;
+        /// <summary>The game object the tab's callbacks are sent to, as the SDK's Java side names it.</summary>
+        public static string TabCallbackObject = "SWSDK";
+        static WWW openTab;
+        static bool tabClosing;
         static AndroidJavaProxy tokenListener;
         static bool helpShiftReady;
 
@@ -56,6 +64,7 @@ namespace UnityEngine
             Register("android.net.Uri", typeof(JUri));
             Register("android.content.Context", typeof(Activity));
             Register("android.content.ClipData", typeof(ClipData));
+            Register("com.dranonex.sdk.CustomTabsActivity", typeof(CustomTabsActivity));
         }
 
         /// <summary>A new token arrives: FcmHelper keeps it and calls the listener's Refresh.</summary>
@@ -82,6 +91,10 @@ namespace UnityEngine
             HelpShiftMetadata.Clear();
             StartedIntents.Clear();
             Clipboard = null;
+            OpenedTabs.Clear();
+            UserClosesTabs = false;
+            openTab = null;
+            tabClosing = false;
             tokenListener = null;
             helpShiftReady = false;
             lock (uiThread) uiThread.Clear();
@@ -287,6 +300,40 @@ namespace UnityEngine
                 var c = (HelpShiftBuilder)Target(config);
                 HelpShift.Add(screen + " contactUs=" + c.contactUs);
                 HelpShiftMetadata.Add(c.metadata);
+            }
+        }
+
+        /// <summary>
+        /// The SDK's custom tab: it loads the page through the network stand-in and sends the page's
+        /// callback URL to the SDK object (OnHandleWebview), then OnWebViewFinished when it closes.
+        /// </summary>
+        public class CustomTabsActivity
+        {
+            public CustomTabsActivity(object[] args) { }
+            public static void startActivityWithUrl(string url, bool useChromeCustomTabs)
+            {
+                OpenedTabs.Add(url);
+                if (UserClosesTabs) tabClosing = true;
+                else openTab = new WWW(url);
+            }
+            public static void stopActivity() { openTab = null; tabClosing = false; }
+        }
+
+        /// <summary>Run after each frame: a finished tab sends its callback, a closed one its finish.</summary>
+        internal static void RunTabs()
+        {
+            var target = GameObject.Find(TabCallbackObject);
+            if (openTab != null && openTab.isDone)
+            {
+                var page = openTab;
+                openTab = null;
+                if (target != null && string.IsNullOrEmpty(page.error)) target.SendMessage("OnHandleWebview", page.text.Trim());
+                tabClosing = true;
+            }
+            else if (tabClosing)
+            {
+                tabClosing = false;
+                if (target != null) target.SendMessage("OnWebViewFinished");
             }
         }
 

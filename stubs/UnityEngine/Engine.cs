@@ -83,6 +83,11 @@ namespace UnityEngine
         {
             var c = (Component)Activator.CreateInstance(type, true);
             c.gameObject = this;
+            // As the engine's serializer does, serialized event fields are never null.
+            foreach (var f in type.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic))
+                if (typeof(Events.UnityEventBase).IsAssignableFrom(f.FieldType) && !f.FieldType.IsAbstract && f.GetValue(c) == null
+                    && (f.IsPublic || f.IsDefined(typeof(SerializeField), true)))
+                    f.SetValue(c, Activator.CreateInstance(f.FieldType));
             components.Add(c);
             if (c is MonoBehaviour b)
             {

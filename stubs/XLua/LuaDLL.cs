@@ -149,8 +149,8 @@ namespace XLua.LuaDLL
         public static void lua_pushboolean(IntPtr L, bool b) { Push(L, DynValue.NewBoolean(b)); }
         public static void lua_pushnumber(IntPtr L, double n) { Push(L, DynValue.NewNumber(n)); }
         public static void xlua_pushinteger(IntPtr L, int n) { Push(L, DynValue.NewNumber(n)); }
-        public static void lua_pushint(IntPtr L, int n) { Push(L, DynValue.NewNumber(n)); }
-        public static void lua_pushuint(IntPtr L, uint n) { Push(L, DynValue.NewNumber(n)); }
+        public static void lua_pushint64(IntPtr L, long n) { Push(L, DynValue.NewNumber(n)); }
+        public static void lua_pushuint64(IntPtr L, ulong n) { Push(L, DynValue.NewNumber(n)); }
         public static void lua_pushnil(IntPtr L) { Push(L, DynValue.Nil); }
 
         public static void lua_pushvalue(IntPtr L, int idx) { Push(L, S(L).At(idx) ?? DynValue.Nil); }

@@ -31,7 +31,8 @@ namespace Game.Tests
             Resources.Root = Path.Combine(AppContext.BaseDirectory, "Resources");
             Server = new StandInServer(Path.Combine(Root, "update"));
             Server.Start();
-            Environment.SetEnvironmentVariable("UNITY_HOSTS", "update.game.local=127.0.0.1:" + Server.Port);
+            Environment.SetEnvironmentVariable("UNITY_HOSTS", string.Join(",", new[] { "update.game.local", "account-api.cylefen.com", "api-rest.tracking.example" }
+                .Select(h => h + "=127.0.0.1:" + Server.Port)));
             Debug.PrintToConsole = false;
             Reset();
         }
@@ -40,9 +41,22 @@ namespace Game.Tests
         public void Reset()
         {
             Engine.Reset();
+            AndroidDevice.Reset();
             lock (Debug.Logged) Debug.Logged.Clear();
             typeof(global::Main).GetField("bFirst", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, true);
             typeof(global::Main).GetField("clearOldHotfix", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, false);
+        }
+
+        /// <summary>The SDK's objects, as its prefab in the start scene holds them.</summary>
+        public DalneRio.SWAccessManager StartSdk()
+        {
+            var sdk = new GameObject("SWSDK");
+            sdk.AddComponent<SWSDK>();
+            sdk.AddComponent<DalneRio.SWSDKCore>();
+            sdk.AddComponent<DalneRio.SWNotificationManager>();
+            sdk.AddComponent<DalneRio.SWXSellManager>();
+            sdk.AddComponent<DalneRio.SWRestApiHelper>();
+            return sdk.AddComponent<DalneRio.SWAccessManager>();
         }
 
         public void Write(string path, string text)

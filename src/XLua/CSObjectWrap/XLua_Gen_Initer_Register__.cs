@@ -48,6 +48,12 @@ namespace XLua.CSObjectWrap
             // The nested enum is listed before its containing type, just as IAPBase.PurchaseResult
             // is listed before IAPBase. Each line only records a loader and builds nothing, so the
             // order of lines does not decide when a wrapper is built.
+            translator.DelayWrapLoader(typeof(global::DalneRio.SWUserInfo.UserType), DalneRioSWUserInfoUserTypeWrap.__Register);
+            translator.DelayWrapLoader(typeof(global::DalneRio.SWUserInfo), DalneRioSWUserInfoWrap.__Register);
+            translator.DelayWrapLoader(typeof(global::DalneRio.SWSDKData), DalneRioSWSDKDataWrap.__Register);
+            translator.DelayWrapLoader(typeof(global::DalneRio.SWAccessManager.LanguageCode), DalneRioSWAccessManagerLanguageCodeWrap.__Register);
+            translator.DelayWrapLoader(typeof(global::DalneRio.SWXSellManager), DalneRioSWXSellManagerWrap.__Register);
+            translator.DelayWrapLoader(typeof(global::DalneRio.SWSDKCore), DalneRioSWSDKCoreWrap.__Register);
             // A generic type has to be registered once for every closed form scripts use.
             // Dictionary<string, object> and Dictionary<string, string> are unrelated types at
             // runtime, so each gets its own loader. Another type argument, for example

@@ -1,0 +1,13 @@
+namespace XLua.CSObjectWrap
+{
+    using System;
+
+    /// <summary>
+    /// The generated pushers the wraps call: each pushes its value type onto the Lua stack.
+    /// </summary>
+    public static class WrapPusher
+    {
+        public static void PushDalneRioSWUserInfoUserType(this ObjectTranslator translator, IntPtr L, DalneRio.SWUserInfo.UserType val) { translator.Push(L, val); }
+        public static void PushDalneRioSWAccessManagerLanguageCode(this ObjectTranslator translator, IntPtr L, DalneRio.SWAccessManager.LanguageCode val) { translator.Push(L, val); }
+    }
+}
