@@ -81,7 +81,7 @@ namespace SyvoTra {
             }
         }
 
-        protected void InputControllerOnDragUpdate(Vector3 dragPosStart, Vector3 dragPosCurrent, Vector3 correctionOffset) {
+        protected override void InputControllerOnDragUpdate(Vector3 dragPosStart, Vector3 dragPosCurrent, Vector3 correctionOffset) {
             MainValue.mxLuaMain.OnDragUpdate (dragPosStart, dragPosCurrent, correctionOffset);
             if(! isDraggingSceneObject) {
                 Vector3 dragVector = GetDragVector(dragPosStart, dragPosCurrent + correctionOffset);

@@ -81,6 +81,8 @@ namespace UnityEngine
 
         public Component AddComponent(Type type)
         {
+            foreach (RequireComponent r in type.GetCustomAttributes(typeof(RequireComponent), true))
+                if (GetComponent(r.m_Type0) == null) AddComponent(r.m_Type0);
             var c = (Component)Activator.CreateInstance(type, true);
             c.gameObject = this;
             // As the engine's serializer does, serialized event fields are never null.
@@ -275,6 +277,7 @@ namespace UnityEngine
         internal static readonly List<GameObject> objects = new List<GameObject>();
         internal static readonly List<Object> pendingDestroy = new List<Object>();
         internal static readonly List<Coroutine> routines = new List<Coroutine>();
+        static float fixedTime;
         static readonly Dictionary<(Type, string), MethodInfo> methods = new Dictionary<(Type, string), MethodInfo>();
 
         /// <summary>Work the host or a device stand-in adds to a step of the frame (the device's UI thread runs here).</summary>
@@ -294,12 +297,15 @@ namespace UnityEngine
             Time.Advance(deltaTime);
             foreach (var b in Running())
                 if (!b.started) { b.started = true; Send(b, "Start"); }
+            for (fixedTime += deltaTime; fixedTime >= Time.fixedDeltaTime; fixedTime -= Time.fixedDeltaTime)
+                foreach (var b in Running()) Send(b, "FixedUpdate");
             foreach (var b in Running()) if (b.started) Send(b, "Update");
             RunRoutines(false);
             foreach (var b in Running()) if (b.started) Send(b, "LateUpdate");
             GUI.BeginFrame();
             foreach (var b in Running()) if (b.started) Send(b, "OnGUI");
             RunRoutines(true);
+            Input.EndFrame();
             AndroidDevice.RunUiThread();
             AfterFrame?.Invoke();
             foreach (var o in pendingDestroy.ToList()) DestroyNow(o);
@@ -359,6 +365,8 @@ namespace UnityEngine
             pendingDestroy.Clear();
             AfterFrame = null;
             Time.Reset();
+            Input.Reset();
+            fixedTime = 0;
         }
 
         internal static void Send(MonoBehaviour b, string name, object value = null)

@@ -145,6 +145,11 @@ namespace XLua.LuaDLL
         }
 
         public static void lua_pushstring(IntPtr L, string str) { Push(L, str == null ? DynValue.Nil : DynValue.NewString(str)); }
+        public static void lua_pushstring(IntPtr L, byte[] bytes)
+        {
+            Push(L, bytes == null ? DynValue.Nil : DynValue.NewString(new string(System.Linq.Enumerable.ToArray(System.Linq.Enumerable.Select(bytes, b => (char)b)))));
+        }
+
         public static void xlua_pushasciistring(IntPtr L, string str) { lua_pushstring(L, str); }
         public static void lua_pushboolean(IntPtr L, bool b) { Push(L, DynValue.NewBoolean(b)); }
         public static void lua_pushnumber(IntPtr L, double n) { Push(L, DynValue.NewNumber(n)); }

@@ -9,5 +9,6 @@ namespace XLua.CSObjectWrap
     {
         public static void PushDalneRioSWUserInfoUserType(this ObjectTranslator translator, IntPtr L, DalneRio.SWUserInfo.UserType val) { translator.Push(L, val); }
         public static void PushDalneRioSWAccessManagerLanguageCode(this ObjectTranslator translator, IntPtr L, DalneRio.SWAccessManager.LanguageCode val) { translator.Push(L, val); }
+        public static void PushUnityEngineVector3(this ObjectTranslator translator, IntPtr L, UnityEngine.Vector3 val) { translator.Push(L, val); }
     }
 }

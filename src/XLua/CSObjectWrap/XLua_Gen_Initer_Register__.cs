@@ -105,8 +105,10 @@ namespace XLua.CSObjectWrap
             translator.AddInterfaceBridgeCreator(typeof(global::ILuaHotfixManager), ILuaHotfixManagerBridge.__Create);
             // Registered through the same bridge path as the two interfaces around it, so a Lua
             // table can stand in wherever this type is expected.
+            translator.AddInterfaceBridgeCreator(typeof(global::LuaMainValue), LuaMainValueBridge.__Create);
             // Interface that native UI code calls through, with a script table as the
             // implementation.
+            translator.AddInterfaceBridgeCreator(typeof(global::ILuaUiManager), ILuaUiManagerBridge.__Create);
         }
 	}
 }
