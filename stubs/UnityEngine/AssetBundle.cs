@@ -52,6 +52,7 @@ namespace UnityEngine
 
         public static T Load<T>(string path) where T : Object
         {
+            if (typeof(T) == typeof(GameObject)) return (T)Load(path);
             if (Root == null || !Directory.Exists(Root)) return null;
             var dir = Path.GetDirectoryName(Path.Combine(Root, path));
             var file = Directory.Exists(dir) ? Directory.GetFiles(dir, Path.GetFileName(path) + ".*").FirstOrDefault() : null;
@@ -60,7 +61,11 @@ namespace UnityEngine
             return null;
         }
 
-        public static Object Load(string path) { return Load<TextAsset>(path); }
+        /// <summary>A settings file as a TextAsset; otherwise a prefab, and a missing prefab is a blank placeholder outside the scene.</summary>
+        public static Object Load(string path)
+        {
+            return Load<TextAsset>(path) ?? (Object)new GameObject(Path.GetFileName(path), false);
+        }
 
         /// <summary>Every text asset under the folder (MoonSharp looks for its scripts here).</summary>
         public static Object[] LoadAll(string path, System.Type systemTypeInstance)

@@ -27,6 +27,13 @@ namespace UnityEngine
             if (go != null) go.keepOnLoad = true;
         }
 
+        /// <summary>A copy of a prefab in the scene; the stand-in's prefabs are blank, so the copy holds its name and transform kind.</summary>
+        public static Object Instantiate(Object original)
+        {
+            var go = (GameObject)original;
+            return new GameObject(go.name + "(Clone)", go.transform is RectTransform ? new[] { typeof(RectTransform) } : new Type[0]);
+        }
+
         public static T FindObjectOfType<T>() where T : Object
         {
             return Engine.objects.Where(o => !o.destroyed && o.activeInHierarchy).SelectMany(o => o.components).OfType<T>().FirstOrDefault();
@@ -49,13 +56,19 @@ namespace UnityEngine
 
         public GameObject() : this("New Game Object") { }
 
-        public GameObject(string name)
+        public GameObject(string name) : this(name, new Type[0]) { }
+
+        /// <summary>With RectTransform among the components, the object's transform is a RectTransform, as for UI objects.</summary>
+        public GameObject(string name, params Type[] components) : this(name, true, components) { }
+
+        internal GameObject(string name, bool inScene, params Type[] components)
         {
             this.name = name;
-            transform = new Transform();
+            transform = components.Contains(typeof(RectTransform)) ? new RectTransform() : new Transform();
             transform.gameObject = this;
-            components.Add(transform);
-            Engine.objects.Add(this);
+            this.components.Add(transform);
+            if (inScene) Engine.objects.Add(this);
+            foreach (var t in components.Where(t => t != typeof(RectTransform) && t != typeof(Transform))) AddComponent(t);
         }
 
         public GameObject gameObject { get { return this; } }

@@ -11,7 +11,12 @@ namespace UnityEngine
         internal readonly List<Transform> children = new List<Transform>();
         Transform parentTransform;
         public Vector3 localPosition { get; set; }
-        public Quaternion rotation { get; set; } = Quaternion.identity;
+        Vector3 euler;
+        Quaternion rot = Quaternion.identity;
+        public Quaternion rotation { get { return rot; } set { rot = value; euler = Vector3.zero; } }
+        public Quaternion localRotation { get { return rotation; } set { rotation = value; } }
+        /// <summary>The angles last set; the rotation follows them.</summary>
+        public Vector3 localEulerAngles { get { return euler; } set { euler = value; rot = Quaternion.Euler(value.x, value.y, value.z); } }
         public Vector3 localScale { get; set; } = Vector3.one;
 
         public Transform parent { get { return parentTransform; } set { SetParent(value); } }
@@ -52,6 +57,7 @@ namespace UnityEngine
         public float x, y;
         public Vector2(float x, float y) { this.x = x; this.y = y; }
         public static Vector2 zero { get { return new Vector2(0, 0); } }
+        public static Vector2 one { get { return new Vector2(1, 1); } }
         public float magnitude { get { return (float)Math.Sqrt(x * x + y * y); } }
         public static Vector2 operator +(Vector2 a, Vector2 b) { return new Vector2(a.x + b.x, a.y + b.y); }
         public static Vector2 operator -(Vector2 a, Vector2 b) { return new Vector2(a.x - b.x, a.y - b.y); }

@@ -67,6 +67,7 @@ namespace XLua
             errorFuncRef = Ref(DynValue.NewCallback((c, a) => a.Count > 0 ? a[0] : DynValue.Nil));
             Global = new LuaTable(Ref(DynValue.NewTable(script.Globals)), this);
             script.Globals["CS"] = translator.Namespace("");
+            script.Globals["typeof"] = DynValue.NewCallback((c, a) => UserData.Create(a[0].UserData.Descriptor.Type));
             foreach (var initer in initers.ToList()) initer(this, translator);
         }
 

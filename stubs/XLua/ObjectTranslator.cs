@@ -221,7 +221,7 @@ namespace XLua
         }
 
         /// <summary>A C# delegate of the given type that calls the Lua function.</summary>
-        Delegate MakeDelegate(Type type, DynValue fn)
+        internal Delegate MakeDelegate(Type type, DynValue fn)
         {
             var invoke = type.GetMethod("Invoke");
             var ps = invoke.GetParameters().Select(p => Expression.Parameter(p.ParameterType, p.Name)).ToArray();
@@ -271,6 +271,16 @@ namespace XLua
                 var t = asm.GetType(fullName);
                 if (t != null) return t;
             }
+            // The program's assemblies that no code has touched yet are loaded on demand, as the engine has them all.
+            foreach (var name in AppDomain.CurrentDomain.GetAssemblies().SelectMany(a => a.GetReferencedAssemblies()).ToList())
+            {
+                try
+                {
+                    var t = System.Reflection.Assembly.Load(name).GetType(fullName);
+                    if (t != null) return t;
+                }
+                catch (System.IO.IOException) { }
+            }
             return null;
         }
 
@@ -290,7 +300,21 @@ namespace XLua
         sealed class WrapDescriptor : IUserDataDescriptor
         {
             readonly IUserDataDescriptor reflection;
-            public WrapDescriptor(IUserDataDescriptor reflection) { this.reflection = reflection; }
+            static readonly HashSet<Type> converted = new HashSet<Type>();
+
+            public WrapDescriptor(IUserDataDescriptor reflection)
+            {
+                this.reflection = reflection;
+                // Lua functions passed to reflected members become C# delegates, as xLua makes them.
+                var delegates = reflection.Type.GetMethods(BindingFlags.Public | BindingFlags.Instance | BindingFlags.Static)
+                    .SelectMany(m => m.GetParameters()).Select(p => p.ParameterType)
+                    .Concat(reflection.Type.GetFields().Select(f => f.FieldType))
+                    .Where(d => typeof(Delegate).IsAssignableFrom(d) && !d.ContainsGenericParameters);
+                lock (converted)
+                    foreach (var d in delegates.Where(converted.Add))
+                        Script.GlobalOptions.CustomConverters.SetScriptToClrCustomConversion(DataType.Function, d,
+                            v => LuaEnv.Of(v.Function.OwnerScript).translator.MakeDelegate(d, v));
+            }
             public string Name { get { return reflection.Name; } }
             public Type Type { get { return reflection.Type; } }
 
@@ -383,6 +407,9 @@ namespace XLua
                     var w = t.Wrap(Type);
                     if (w != null && w.creator != null)
                         return DynValue.NewCallback((c, a) => DynValue.NewTuple(t.State.CallC(w.creator, a.GetArray())));
+                    var ctor = reflection.Index(script, null, DynValue.NewString("__new"), false);
+                    if (ctor != null && !ctor.IsNil())
+                        return DynValue.NewCallback((c, a) => script.Call(ctor, a.GetArray().Skip(1).ToArray()));
                 }
                 if (metaname == "__len" && obj is ICollection col)
                     return DynValue.NewCallback((c, a) => DynValue.NewNumber(col.Count));

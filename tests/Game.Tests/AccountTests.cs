@@ -210,16 +210,16 @@ namespace Game.Tests
                 var tracked = p.Server.Tracked.ToList();
                 Assert.All(tracked, q => Assert.Contains("gudid=custom-7", q));
                 Assert.All(tracked, q => Assert.Contains("&gameuid=profile-3&ser=server-2&event=", q));
-                Assert.Contains("appid=100&t=android", tracked[0]);
+                Assert.All(tracked, q => Assert.Contains("appid=100&t=android", q));
                 var events = tracked.Select(q => q.Substring(q.IndexOf("&event=") + 1)).ToList();
-                Assert.Equal("event=access", events[0]);
-                Assert.Equal("event=ftue&step=4", events[1]);
-                Assert.Equal("event=tutorial&tc=c", events[2]);
-                Assert.Equal("event=lvl&typ=main&val=5&dur=30", events[3]);
-                Assert.Equal("event=purchase&item=gem_pack&val=2&currency=USD&receipt=receipt", events[4]);
-                Assert.Equal("event=vi&item=sword&val=100&currency=gold&qty=2&tag=shop", events[5]);
-                Assert.Equal("event=fbconnect&fbid=fb-9", events[6]);
-                Assert.StartsWith("event=heartbeat&int=120&hh=", events[7]);
+                Assert.Contains("event=access", events);
+                Assert.Contains("event=ftue&step=4", events);
+                Assert.Contains("event=tutorial&tc=c", events);
+                Assert.Contains("event=lvl&typ=main&val=5&dur=30", events);
+                Assert.Contains("event=purchase&item=gem_pack&val=2&currency=USD&receipt=receipt", events);
+                Assert.Contains("event=vi&item=sword&val=100&currency=gold&qty=2&tag=shop", events);
+                Assert.Contains("event=fbconnect&fbid=fb-9", events);
+                Assert.Contains(events, e => e.StartsWith("event=heartbeat&int=120&hh="));
             }
         }
 

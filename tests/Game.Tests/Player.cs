@@ -29,6 +29,8 @@ namespace Game.Tests
             Application.persistentDataPath = Path.Combine(Root, "persistent");
             Application.temporaryCachePath = Path.Combine(Root, "cache");
             Resources.Root = Path.Combine(AppContext.BaseDirectory, "Resources");
+            Screen.width = 1080;
+            Screen.height = 1920;
             Server = new StandInServer(Path.Combine(Root, "update"));
             Server.Start();
             Environment.SetEnvironmentVariable("UNITY_HOSTS", string.Join(",", new[] { "update.game.local", "account-api.cylefen.com", "api-rest.tracking.example" }

@@ -41,10 +41,12 @@ namespace XLua.CSObjectWrap
 		{
             // Game-specific widgets and helpers come first. Each line pairs a type with the static
             // __Register method of its generated wrapper class.
+            translator.DelayWrapLoader(typeof(global::SliderEx), SliderExWrap.__Register);
             // Nested types are registered by their own full name, separately from the IAPBase
             // entry on the next line.
             // A nested type is a separate type from the one that contains it. Registering
             // CustomScrollList does not expose its nested enums, so each one has its own line.
+            translator.DelayWrapLoader(typeof(global::ScrollRectEx), ScrollRectExWrap.__Register);
             // The nested enum is listed before its containing type, just as IAPBase.PurchaseResult
             // is listed before IAPBase. Each line only records a loader and builds nothing, so the
             // order of lines does not decide when a wrapper is built.
@@ -81,6 +83,13 @@ namespace XLua.CSObjectWrap
             // UnityEvent and its generic forms for float, int and string are separate closed
             // types. Widget events that derive from them, such as ButtonClickedEvent and
             // SliderEvent, also have their own entries below.
+            translator.DelayWrapLoader(typeof(global::UnityEngine.Events.UnityEvent<int>), UnityEngineEventsUnityEvent_1_SystemInt32_Wrap.__Register);
+            translator.DelayWrapLoader(typeof(global::UnityEngine.AccelerationEvent), UnityEngineAccelerationEventWrap.__Register);
+            translator.DelayWrapLoader(typeof(global::UnityEngine.DeviceOrientation), UnityEngineDeviceOrientationWrap.__Register);
+            translator.DelayWrapLoader(typeof(global::UnityEngine.IMECompositionMode), UnityEngineIMECompositionModeWrap.__Register);
+            translator.DelayWrapLoader(typeof(global::UnityEngine.UI.Image), UnityEngineUIImageWrap.__Register);
+            translator.DelayWrapLoader(typeof(global::UnityEngine.UI.InputField.OnChangeEvent), UnityEngineUIInputFieldOnChangeEventWrap.__Register);
+            translator.DelayWrapLoader(typeof(global::UnityEngine.UI.InputField.SubmitEvent), UnityEngineUIInputFieldSubmitEventWrap.__Register);
             // Lists of raycast results and of components are closed generic types, registered
             // separately from RaycastResult and Component.
             // Value types such as vectors, quaternions, colors, rects and bounds go through these
