@@ -44,6 +44,7 @@ namespace XLua.CSObjectWrap
             translator.DelayWrapLoader(typeof(global::SliderEx), SliderExWrap.__Register);
             // Nested types are registered by their own full name, separately from the IAPBase
             // entry on the next line.
+            translator.DelayWrapLoader(typeof(global::SqLiteHelper), SqLiteHelperWrap.__Register);
             // A nested type is a separate type from the one that contains it. Registering
             // CustomScrollList does not expose its nested enums, so each one has its own line.
             translator.DelayWrapLoader(typeof(global::ScrollRectEx), ScrollRectExWrap.__Register);
@@ -60,6 +61,7 @@ namespace XLua.CSObjectWrap
             // Dictionary<string, object> and Dictionary<string, string> are unrelated types at
             // runtime, so each gets its own loader. Another type argument, for example
             // Dictionary<string, int>, has no wrapper until a line is added for it.
+            translator.DelayWrapLoader(typeof(global::System.Collections.Generic.List<object>), SystemCollectionsGenericList_1_SystemObject_Wrap.__Register);
             // Nullable<T> is also registered per type argument. DateTime?, int? and float? each
             // have a separate wrapper, so members such as HasValue and Value reach scripts only
             // for these three.
