@@ -14,5 +14,9 @@ namespace XLua.CSObjectWrap
         public static void PushUnityEngineUIImageFillMethod(this ObjectTranslator translator, IntPtr L, UnityEngine.UI.Image.FillMethod val) { translator.Push(L, val); }
         public static void PushUnityEngineDeviceOrientation(this ObjectTranslator translator, IntPtr L, UnityEngine.DeviceOrientation val) { translator.Push(L, val); }
         public static void PushUnityEngineIMECompositionMode(this ObjectTranslator translator, IntPtr L, UnityEngine.IMECompositionMode val) { translator.Push(L, val); }
+        public static void PushAccountType(this ObjectTranslator translator, IntPtr L, AccountType val) { translator.Push(L, val); }
+        public static void PushFacebookUnityHttpMethod(this ObjectTranslator translator, IntPtr L, Facebook.Unity.HttpMethod val) { translator.Push(L, val); }
+        public static void PushFacebookUnityOGActionType(this ObjectTranslator translator, IntPtr L, Facebook.Unity.OGActionType val) { translator.Push(L, val); }
+        public static void PushFacebookUnityShareDialogMode(this ObjectTranslator translator, IntPtr L, Facebook.Unity.ShareDialogMode val) { translator.Push(L, val); }
     }
 }

@@ -44,10 +44,13 @@ namespace XLua.CSObjectWrap
             translator.DelayWrapLoader(typeof(global::SliderEx), SliderExWrap.__Register);
             // Nested types are registered by their own full name, separately from the IAPBase
             // entry on the next line.
+            translator.DelayWrapLoader(typeof(global::IAPBase.PurchaseResult), IAPBasePurchaseResultWrap.__Register);
+            translator.DelayWrapLoader(typeof(global::IAPBase), IAPBaseWrap.__Register);
             translator.DelayWrapLoader(typeof(global::SqLiteHelper), SqLiteHelperWrap.__Register);
             // A nested type is a separate type from the one that contains it. Registering
             // CustomScrollList does not expose its nested enums, so each one has its own line.
             translator.DelayWrapLoader(typeof(global::ScrollRectEx), ScrollRectExWrap.__Register);
+            translator.DelayWrapLoader(typeof(global::AccountType), AccountTypeWrap.__Register);
             // The nested enum is listed before its containing type, just as IAPBase.PurchaseResult
             // is listed before IAPBase. Each line only records a loader and builds nothing, so the
             // order of lines does not decide when a wrapper is built.
@@ -68,8 +71,25 @@ namespace XLua.CSObjectWrap
             // The result interfaces are registered one by one. A script that holds an IGraphResult
             // gets only the members wrapped for that interface, even when the object behind it
             // implements more.
+            translator.DelayWrapLoader(typeof(global::Facebook.Unity.IGraphResult), FacebookUnityIGraphResultWrap.__Register);
+            translator.DelayWrapLoader(typeof(global::Facebook.Unity.IAppRequestResult), FacebookUnityIAppRequestResultWrap.__Register);
+            translator.DelayWrapLoader(typeof(global::Facebook.Unity.IShareResult), FacebookUnityIShareResultWrap.__Register);
+            translator.DelayWrapLoader(typeof(global::Facebook.Unity.IAccessTokenRefreshResult), FacebookUnityIAccessTokenRefreshResultWrap.__Register);
+            translator.DelayWrapLoader(typeof(global::Facebook.Unity.IAppInviteResult), FacebookUnityIAppInviteResultWrap.__Register);
+            translator.DelayWrapLoader(typeof(global::Facebook.Unity.IAppLinkResult), FacebookUnityIAppLinkResultWrap.__Register);
+            translator.DelayWrapLoader(typeof(global::Facebook.Unity.IHasLicenseResult), FacebookUnityIHasLicenseResultWrap.__Register);
+            translator.DelayWrapLoader(typeof(global::Facebook.Unity.IResult), FacebookUnityIResultWrap.__Register);
+            translator.DelayWrapLoader(typeof(global::Facebook.Unity.ILoginResult), FacebookUnityILoginResultWrap.__Register);
+            translator.DelayWrapLoader(typeof(global::Facebook.Unity.IPayResult), FacebookUnityIPayResultWrap.__Register);
+            translator.DelayWrapLoader(typeof(global::Facebook.Unity.HttpMethod), FacebookUnityHttpMethodWrap.__Register);
+            translator.DelayWrapLoader(typeof(global::Facebook.Unity.OGActionType), FacebookUnityOGActionTypeWrap.__Register);
+            translator.DelayWrapLoader(typeof(global::Facebook.Unity.ShareDialogMode), FacebookUnityShareDialogModeWrap.__Register);
             // The nested platform classes of FB are separate static types. Registering FB does not
             // expose Android, Canvas, Gameroom or Mobile.
+            translator.DelayWrapLoader(typeof(global::Facebook.Unity.FB.Gameroom), FacebookUnityFBGameroomWrap.__Register);
+            translator.DelayWrapLoader(typeof(global::Facebook.Unity.FB.Mobile), FacebookUnityFBMobileWrap.__Register);
+            translator.DelayWrapLoader(typeof(global::TwitterKit.Unity.Twitter), TwitterKitUnityTwitterWrap.__Register);
+            translator.DelayWrapLoader(typeof(global::Prime31.GoogleIABManager), Prime31GoogleIABManagerWrap.__Register);
             // Lists of these purchase records are separate closed generic types from their element
             // types. Scripts that receive List<GoogleSkuInfo> or List<GooglePurchase> from the
             // store plugin need these entries as well as the ones for the element types.
