@@ -199,6 +199,19 @@ namespace Game.Tests
             Assert.Equal(Vector3.zero, button.localPosition);
             Assert.Equal(Vector3.one, button.localScale);
             Assert.Equal(1, completed);
+
+            var lua = new TestLua();
+            lua.Env.DoString(@"
+                image = CS.UnityEngine.GameObject('Icon'):AddComponent(typeof(CS.UnityEngine.UI.Image))
+                image:DOFade(0, 0.2)
+                image:DOFillAmount(0.5, 0.2)");
+            var image = lua.Env.Global.Get<Image>("image");
+            Frames(3);
+            Assert.InRange(image.color.a, 0.01f, 0.99f);
+            Frames(5);
+            Assert.Equal(0f, image.color.a);
+            Assert.Equal(0.5f, image.fillAmount);
+            lua.Dispose();
         }
 
         sealed class TestView : SingletonMonoBehaviour<TestView> { }

@@ -47,8 +47,6 @@ namespace XLua.CSObjectWrap
             translator.DelayWrapLoader(typeof(global::IAPBase.PurchaseResult), IAPBasePurchaseResultWrap.__Register);
             translator.DelayWrapLoader(typeof(global::IAPBase), IAPBaseWrap.__Register);
             translator.DelayWrapLoader(typeof(global::SqLiteHelper), SqLiteHelperWrap.__Register);
-            // A nested type is a separate type from the one that contains it. Registering
-            // CustomScrollList does not expose its nested enums, so each one has its own line.
             translator.DelayWrapLoader(typeof(global::ScrollRectEx), ScrollRectExWrap.__Register);
             translator.DelayWrapLoader(typeof(global::AccountType), AccountTypeWrap.__Register);
             // The nested enum is listed before its containing type, just as IAPBase.PurchaseResult
@@ -60,14 +58,7 @@ namespace XLua.CSObjectWrap
             translator.DelayWrapLoader(typeof(global::DalneRio.SWAccessManager.LanguageCode), DalneRioSWAccessManagerLanguageCodeWrap.__Register);
             translator.DelayWrapLoader(typeof(global::DalneRio.SWXSellManager), DalneRioSWXSellManagerWrap.__Register);
             translator.DelayWrapLoader(typeof(global::DalneRio.SWSDKCore), DalneRioSWSDKCoreWrap.__Register);
-            // A generic type has to be registered once for every closed form scripts use.
-            // Dictionary<string, object> and Dictionary<string, string> are unrelated types at
-            // runtime, so each gets its own loader. Another type argument, for example
-            // Dictionary<string, int>, has no wrapper until a line is added for it.
             translator.DelayWrapLoader(typeof(global::System.Collections.Generic.List<object>), SystemCollectionsGenericList_1_SystemObject_Wrap.__Register);
-            // Nullable<T> is also registered per type argument. DateTime?, int? and float? each
-            // have a separate wrapper, so members such as HasValue and Value reach scripts only
-            // for these three.
             // The result interfaces are registered one by one. A script that holds an IGraphResult
             // gets only the members wrapped for that interface, even when the object behind it
             // implements more.
@@ -84,27 +75,10 @@ namespace XLua.CSObjectWrap
             translator.DelayWrapLoader(typeof(global::Facebook.Unity.HttpMethod), FacebookUnityHttpMethodWrap.__Register);
             translator.DelayWrapLoader(typeof(global::Facebook.Unity.OGActionType), FacebookUnityOGActionTypeWrap.__Register);
             translator.DelayWrapLoader(typeof(global::Facebook.Unity.ShareDialogMode), FacebookUnityShareDialogModeWrap.__Register);
-            // The nested platform classes of FB are separate static types. Registering FB does not
-            // expose Android, Canvas, Gameroom or Mobile.
             translator.DelayWrapLoader(typeof(global::Facebook.Unity.FB.Gameroom), FacebookUnityFBGameroomWrap.__Register);
             translator.DelayWrapLoader(typeof(global::Facebook.Unity.FB.Mobile), FacebookUnityFBMobileWrap.__Register);
             translator.DelayWrapLoader(typeof(global::TwitterKit.Unity.Twitter), TwitterKitUnityTwitterWrap.__Register);
             translator.DelayWrapLoader(typeof(global::Prime31.GoogleIABManager), Prime31GoogleIABManagerWrap.__Register);
-            // Lists of these purchase records are separate closed generic types from their element
-            // types. Scripts that receive List<GoogleSkuInfo> or List<GooglePurchase> from the
-            // store plugin need these entries as well as the ones for the element types.
-            // Scripts that pass or compare type objects go through this wrapper.
-            // System.Object is kept in the list so that members declared on object itself have a
-            // wrapper, whatever the runtime type of the value scripts hold.
-            // Nested enums of engine types, here and for PointerEventData, Image, InputField,
-            // ScrollRect, Selectable, Slider and Toggle below, need their own entries. Without
-            // them, scripts cannot read these enum values by name.
-            // Base classes such as Component, Behaviour, MonoBehaviour and UnityEngine.Object are
-            // registered too, so members inherited from them resolve when scripts hold a derived
-            // object.
-            // UnityEvent and its generic forms for float, int and string are separate closed
-            // types. Widget events that derive from them, such as ButtonClickedEvent and
-            // SliderEvent, also have their own entries below.
             translator.DelayWrapLoader(typeof(global::UnityEngine.Events.UnityEvent<int>), UnityEngineEventsUnityEvent_1_SystemInt32_Wrap.__Register);
             translator.DelayWrapLoader(typeof(global::UnityEngine.AccelerationEvent), UnityEngineAccelerationEventWrap.__Register);
             translator.DelayWrapLoader(typeof(global::UnityEngine.DeviceOrientation), UnityEngineDeviceOrientationWrap.__Register);
@@ -112,23 +86,8 @@ namespace XLua.CSObjectWrap
             translator.DelayWrapLoader(typeof(global::UnityEngine.UI.Image), UnityEngineUIImageWrap.__Register);
             translator.DelayWrapLoader(typeof(global::UnityEngine.UI.InputField.OnChangeEvent), UnityEngineUIInputFieldOnChangeEventWrap.__Register);
             translator.DelayWrapLoader(typeof(global::UnityEngine.UI.InputField.SubmitEvent), UnityEngineUIInputFieldSubmitEventWrap.__Register);
-            // Lists of raycast results and of components are closed generic types, registered
-            // separately from RaycastResult and Component.
-            // Value types such as vectors, quaternions, colors, rects and bounds go through these
-            // generated wrappers. Changing one of them changes how every script reads and writes
-            // that struct.
-            // The option structs are registered on their own because scripts reach them through
-            // the TweenerCore plugOptions of the matching tween types registered further down.
-            // Extension-method holders are wrapped as static classes. From scripts their methods
-            // are called on the static class with the target as the first argument, unless the
-            // wrappers expose them in another way.
-            // Each TweenerCore<T1, T2, TPlugOptions> combination is its own closed type. The five
-            // below cover vector, color, rotation, float and path tweens. A tween returned with
-            // any other combination does not use these wrappers.
             // Exposed to scripts in the same lazy way as the other helper classes.
             translator.DelayWrapLoader(typeof(global::HotfixMethod), HotfixMethodWrap.__Register);
-            // Scripts reach coroutine support through this wrapper, together with the
-            // WaitForSeconds and WaitForEndOfFrame wrappers registered above.
             // Bridge creators work the other way round from the loaders above. When a script hands
             // a Lua table to native code that expects this interface, __Create builds a C# object
             // that implements the interface by forwarding calls into that table. Without an entry,
