@@ -57,7 +57,6 @@ namespace DG.Tweening
 
     public class Tweener : Tween
     {
-        readonly Action<float> apply;
         readonly Func<Action<float>> begin;
         Action<float> current;
 
