@@ -62,9 +62,7 @@ public class JSONObject
     }
 
     public bool IsNull { get { return type == Type.NULL; } }
-    public bool HasField(string name) { return type == Type.OBJECT && keys.Contains(name); }
     public JSONObject this[string name] { get { int i = type == Type.OBJECT ? keys.IndexOf(name) : -1; return i < 0 ? null : list[i]; } }
-    public JSONObject GetField(string name) { return this[name]; }
 
     JsonNode ToNode()
     {

@@ -31,9 +31,6 @@ namespace UnityEngine
             return bundle;
         }
 
-        public bool Contains(string name) { return assets.ContainsKey(name); }
-        public string[] GetAllAssetNames() { return assets.Keys.ToArray(); }
-
         public T LoadAsset<T>(string name) where T : Object
         {
             byte[] data;

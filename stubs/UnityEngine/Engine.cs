@@ -114,7 +114,6 @@ namespace UnityEngine
 
         public T GetComponent<T>() { return components.OfType<T>().FirstOrDefault(); }
         public Component GetComponent(Type type) { return components.FirstOrDefault(type.IsInstanceOfType); }
-        public T[] GetComponents<T>() { return components.OfType<T>().ToArray(); }
 
         public T GetComponentInChildren<T>()
         {
@@ -293,11 +292,6 @@ namespace UnityEngine
         static float fixedTime;
         static readonly Dictionary<(Type, string), MethodInfo> methods = new Dictionary<(Type, string), MethodInfo>();
 
-        /// <summary>Work the host or a device stand-in adds to a step of the frame (the device's UI thread runs here).</summary>
-        public static event Action AfterFrame;
-
-        public static IEnumerable<GameObject> AllObjects { get { return objects.Where(o => !o.destroyed).ToList(); } }
-
         static List<MonoBehaviour> Running()
         {
             return objects.Where(o => !o.destroyed && o.activeInHierarchy)
@@ -320,7 +314,6 @@ namespace UnityEngine
             RunRoutines(true);
             Input.EndFrame();
             AndroidDevice.RunUiThread();
-            AfterFrame?.Invoke();
             foreach (var o in pendingDestroy.ToList()) DestroyNow(o);
             pendingDestroy.Clear();
             routines.RemoveAll(c => c.done);
@@ -376,7 +369,6 @@ namespace UnityEngine
             foreach (var o in objects.ToList()) DestroyNow(o);
             routines.Clear();
             pendingDestroy.Clear();
-            AfterFrame = null;
             Time.Reset();
             Input.Reset();
             fixedTime = 0;

@@ -8,10 +8,9 @@ namespace UnityEngine.Events
     public delegate void UnityAction();
     public delegate void UnityAction<T0>(T0 arg0);
 
-    public abstract class UnityEventBase
-    {
-        public int GetPersistentEventCount() { return 0; }
-    }
+    public abstract class UnityEventBase { }
+
+
 
     public class UnityEvent : UnityEventBase
     {

@@ -44,7 +44,5 @@ namespace UnityEngine
         public static void SetString(string key, string value) { Values[key] = value ?? ""; Write(); }
         public static void SetInt(string key, int value) { SetString(key, value.ToString()); }
         public static void DeleteKey(string key) { if (Values.Remove(key)) Write(); }
-        public static void DeleteAll() { Values.Clear(); Write(); }
-        public static void Save() { Write(); }
     }
 }

@@ -46,7 +46,6 @@ namespace UnityEngine
 
         public void Dispose() { }
 
-        public static string EscapeURL(string s) { return Networking.UnityWebRequest.EscapeURL(s); }
         public static string UnEscapeURL(string s) { return Networking.UnityWebRequest.UnEscapeURL(s); }
 
         /// <summary>Maps a URL through UNITY_HOSTS; a loopback target is sent as plain HTTP.</summary>
@@ -134,7 +133,6 @@ namespace UnityEngine.Networking
 {
     public static class UnityWebRequest
     {
-        public static string EscapeURL(string s) { return Uri.EscapeDataString(s); }
         public static string UnEscapeURL(string s) { return Uri.UnescapeDataString(s); }
     }
 }

@@ -135,8 +135,6 @@ namespace XLua
             return DynValue.Nil;
         }
 
-        public void Tick() { }
-
         public void Dispose()
         {
             lock (envs) envs.Remove(script);
