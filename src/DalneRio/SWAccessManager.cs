@@ -394,7 +394,7 @@ namespace DalneRio {
 		}
 
 		public void getPlayerServerId (string serverId){
-			userInfo.playerProfileId = serverId;
+			userInfo.playerServerId = serverId;
 			PlayerPrefs.SetString("6wPlayerServerId", serverId);
 		}
 
@@ -701,7 +701,7 @@ namespace DalneRio {
 
 		/// <summary>
 		/// Only the results "empty", "verified" and "guest" are handled, compared
-		/// case-insensitively. Any other result returns without ending the flow.
+		/// case-insensitively. Any other result ends the flow as an error.
 		/// </summary>
 		private void HandleEntranceJson(JSONObject json, Action<bool> silentCallback = null){
 			try {
@@ -888,6 +888,8 @@ namespace DalneRio {
 
 					return;
 				}
+
+				throw new Exception ("SWAccessManager HandleEntranceJson Error: unknown result " + result);
 			} catch (Exception exception) {
 				SWSDKDebug.LogError (exception.Message);
 
@@ -989,6 +991,8 @@ namespace DalneRio {
 
 					return;
 				}
+
+				throw new Exception ("SWAccessManager HandleEntranceJson Error: unknown result " + result);
 			} catch (Exception exception) {
 				SWSDKDebug.LogError (exception.Message);
 

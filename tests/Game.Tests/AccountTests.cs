@@ -138,6 +138,37 @@ namespace Game.Tests
             }
         }
 
+        /// <summary>The SDK on an account server that gives the same answer to every login request.</summary>
+        static Sdk Answering(Player p, string answer)
+        {
+            foreach (var request in new[] { "entrance", "loginguest" })
+                p.Write(Path.Combine(p.UpdateFolder, "broken/survivaltactics", request), answer);
+            var sdk = new Sdk(p);
+            typeof(SWAccessManager).GetField("serverURL", BindingFlags.Instance | BindingFlags.NonPublic)
+                .SetValue(sdk.manager, "update.game.local/hotfix/broken");
+            return sdk;
+        }
+
+        [Fact]
+        public void UnknownResultEndsTheFlowInBothHandlersAndTheNextLoginIsAccepted()
+        {
+            using (var p = new Player())
+            {
+                var sdk = Answering(p, "{\"result\":\"banned\",\"action\":\"none\"}");
+                sdk.manager.StartEntrance();
+                p.Run(() => sdk.events.Count == 1);
+                bool? silent = null;
+                sdk.manager.StartEntranceSilent(ok => silent = ok);
+                p.Run(() => silent.HasValue);
+                sdk.manager.StartPreRegQuestAccount();
+                p.Run(() => sdk.events.Count == 2);
+
+                Assert.Equal(new[] { "error", "error" }, sdk.events);
+                Assert.False(silent);
+                Assert.False(p.Logged("(loginFlowDone == false)"));
+            }
+        }
+
         [Theory]
         [InlineData("{not json", "error")]
         [InlineData("{\"action\":\"none\"}", "error")]
@@ -146,10 +177,7 @@ namespace Game.Tests
         {
             using (var p = new Player())
             {
-                p.Write(Path.Combine(p.UpdateFolder, "broken/survivaltactics/entrance"), answer);
-                var sdk = new Sdk(p);
-                typeof(SWAccessManager).GetField("serverURL", BindingFlags.Instance | BindingFlags.NonPublic)
-                    .SetValue(sdk.manager, "update.game.local/hotfix/broken");
+                var sdk = Answering(p, answer);
 
                 sdk.manager.StartEntrance();
                 p.Run(() => sdk.events.Count > 0);
@@ -180,6 +208,22 @@ namespace Game.Tests
                 sdk.manager.StartEntranceSilent(ok => silent = ok);
                 p.Run(() => silent.HasValue);
                 Assert.False(silent);
+            }
+        }
+
+        [Fact]
+        public void ServerIdSetThroughItsOtherNameIsTheServerId()
+        {
+            using (var p = new Player())
+            {
+                var sdk = new Sdk(p);
+                sdk.manager.setPlayerProfileId("profile-3");
+                sdk.manager.setPlayerServerId("server-2");
+                sdk.manager.getPlayerServerId("s-9");
+
+                Assert.Equal("s-9", sdk.manager.getPlayerServerId());
+                Assert.Equal("profile-3", sdk.manager.getPlayerProfileId());
+                Assert.Equal("s-9", PlayerPrefs.GetString("6wPlayerServerId"));
             }
         }
 

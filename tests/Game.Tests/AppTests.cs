@@ -85,11 +85,12 @@ namespace Game.Tests
             return cam;
         }
 
-        static void Drag(float fromX, float toX, int steps)
+        static void Drag(float from, float to, int steps, bool upTheScreen = false)
         {
             for (int i = 0; i <= steps; i++)
             {
-                Input.SetTouches(new Vector2(fromX + (toX - fromX) * i / steps, 960));
+                float at = from + (to - from) * i / steps;
+                Input.SetTouches(upTheScreen ? new Vector2(540, at) : new Vector2(at, 960));
                 Engine.Frame(1f / 30);
             }
             Input.SetTouches();
@@ -124,6 +125,36 @@ namespace Game.Tests
             }
         }
 
+        static void DriftUntilStopped(LuaTable state)
+        {
+            for (int i = 0; i < 300 && state.Get<object>("cameraVelocity") == null; i++)
+            {
+                Engine.Frame(1f / 30);
+                Thread.Sleep(10);
+            }
+            Assert.Equal(Vector3.zero, state.Get<Vector3>("cameraVelocity"));
+        }
+
+        [Fact]
+        public void FastReleaseUpTheScreenDriftsAlongZAndStops()
+        {
+            using (var p = new Player())
+            {
+                p.Write(Path.Combine(p.UpdateFolder, "version.txt"), "5 2");
+                var state = State(p.Start());
+                var cam = Camera();
+                Engine.Frame(1f / 30);
+
+                Drag(960, 1160, 3, true);
+                float released = cam.transform.position.z;
+                DriftUntilStopped(state);
+                float stopped = cam.transform.position.z;
+                Assert.True(stopped < released - 1f, "drifted from " + released + " to " + stopped);
+                Engine.Frame(1f / 30);
+                Assert.Equal(stopped, cam.transform.position.z, 4);
+            }
+        }
+
         [Fact]
         public void FastReleaseDriftsCappedSlowsAndStopsButNotOverTheGui()
         {
@@ -138,12 +169,7 @@ namespace Game.Tests
                 var velocity = (Vector3)typeof(MobileTouchCamera).GetField("cameraScrollVelocity", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(cam);
                 Assert.Equal(15f, velocity.magnitude, 3);
                 float released = cam.transform.position.x;
-                for (int i = 0; i < 300 && state.Get<object>("cameraVelocity") == null; i++)
-                {
-                    Engine.Frame(1f / 30);
-                    Thread.Sleep(10);
-                }
-                Assert.Equal(Vector3.zero, state.Get<Vector3>("cameraVelocity"));
+                DriftUntilStopped(state);
                 float stopped = cam.transform.position.x;
                 Assert.True(stopped > released, "drifted from " + released + " to " + stopped);
                 Engine.Frame(1f / 30);

@@ -86,19 +86,29 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void FileWithWrongMd5IsNotMovedIn()
+        public void FileWithWrongMd5IsNotMovedInNowOrByALaterUpdate()
         {
             using (var p = new Player())
             {
-                p.Write(Path.Combine(p.UpdateFolder, "version.txt"), "6 2");
-                p.Write(Path.Combine(p.UpdateFolder, "Main/Patch.lua"), "return 1");
-                p.Write(Path.Combine(p.UpdateFolder, "files.txt"), "Main/Patch.lua 00000000000000000000000000000000\n");
+                p.Write(Path.Combine(p.UpdateFolder, "version.txt"), "7 3");
+                p.Write(Path.Combine(p.UpdateFolder, "data/new.txt"), "new");
+                p.Write(Path.Combine(p.UpdateFolder, "Main/Bad.lua"), "return 1");
+                p.Write(Path.Combine(p.UpdateFolder, "files.txt"), "data/new.txt 22af645d1859cb5ca6da0c484f1f37ea\nMain/Bad.lua 00000000000000000000000000000000\n");
 
                 var app = p.Start();
 
                 Assert.Null(app.luaParam);
-                Assert.False(File.Exists(Path.Combine(p.Hotfix, "Main/Patch.lua")));
+                Assert.False(File.Exists(Path.Combine(p.Hotfix, "Main/Bad.lua")));
                 Assert.False(File.Exists(Path.Combine(p.Hotfix, "version.txt")));
+
+                p.Write(Path.Combine(p.UpdateFolder, "version.txt"), "8 3");
+                File.Delete(Path.Combine(p.UpdateFolder, "files.txt"));
+                File.Delete(Path.Combine(p.UpdateFolder, "Main/Bad.lua"));
+                app = p.Start();
+
+                Assert.Equal(1L, app.luaParam["files"]);
+                Assert.True(File.Exists(Path.Combine(p.Hotfix, "data/new.txt")));
+                Assert.False(File.Exists(Path.Combine(p.Hotfix, "Main/Bad.lua")));
             }
         }
     }
