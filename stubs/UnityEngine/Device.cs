@@ -12,7 +12,7 @@ namespace UnityEngine
         // ---- the device's state, set by the host or a test ----
         public static string PackageName = "com.dranonex.survivaltactics";
         public static string VersionName = "1.0.0";
-        public static string AppLabel = "Survival Tactics";
+        public static string AppLabel = "Game";
         public static List<string> InstalledPackages = new List<string>();
         public static byte[] SignatureBytes = new byte[0];
         public static Dictionary<string, string> MetaData;

@@ -30,7 +30,7 @@ namespace XLua
     {
         internal readonly Dictionary<string, lua_CSFunction>[] funcs = Enumerable.Range(0, 6).Select(_ => new Dictionary<string, lua_CSFunction>()).ToArray();
         internal readonly Dictionary<string, object> fields = new Dictionary<string, object>();
-        internal lua_CSFunction creator;
+        internal lua_CSFunction creator, indexer, newIndexer;
     }
 
     public static class Utils
@@ -39,7 +39,11 @@ namespace XLua
 
         public static void BeginObjectRegister(Type type, IntPtr L, ObjectTranslator translator, int meta_count, int method_count, int getter_count, int setter_count, int type_id = -1) { }
 
-        public static void EndObjectRegister(Type type, IntPtr L, ObjectTranslator translator, lua_CSFunction csIndexer, lua_CSFunction csNewIndexer, Type base_type, lua_CSFunction arrayIndexer, lua_CSFunction arrayNewIndexer) { }
+        public static void EndObjectRegister(Type type, IntPtr L, ObjectTranslator translator, lua_CSFunction csIndexer, lua_CSFunction csNewIndexer, Type base_type, lua_CSFunction arrayIndexer, lua_CSFunction arrayNewIndexer)
+        {
+            translator.registering.indexer = csIndexer;
+            translator.registering.newIndexer = csNewIndexer;
+        }
 
         public static void BeginClassRegister(Type type, IntPtr L, lua_CSFunction creator, int class_field_count, int static_getter_count, int static_setter_count)
         {
@@ -67,6 +71,7 @@ namespace XLua
         readonly Dictionary<Type, Action<IntPtr>> loaders = new Dictionary<Type, Action<IntPtr>>();
         readonly Dictionary<Type, TypeWrap> wraps = new Dictionary<Type, TypeWrap>();
         readonly Dictionary<Type, Func<int, LuaEnv, LuaBase>> bridges = new Dictionary<Type, Func<int, LuaEnv, LuaBase>>();
+        readonly Dictionary<(Type, object), Delegate> delegates = new Dictionary<(Type, object), Delegate>();
         internal TypeWrap registering;
 
         internal ObjectTranslator(LuaEnv env, IntPtr L)
@@ -220,15 +225,18 @@ namespace XLua
             return collection;
         }
 
-        /// <summary>A C# delegate of the given type that calls the Lua function.</summary>
+        /// <summary>A C# delegate of the given type that calls the Lua function; the same function gives the same delegate, so it can be removed.</summary>
         internal Delegate MakeDelegate(Type type, DynValue fn)
         {
+            Delegate made;
+            var key = (type, (object)fn.Function ?? fn.Callback);
+            if (delegates.TryGetValue(key, out made)) return made;
             var invoke = type.GetMethod("Invoke");
             var ps = invoke.GetParameters().Select(p => Expression.Parameter(p.ParameterType, p.Name)).ToArray();
             var args = Expression.NewArrayInit(typeof(object), ps.Select(p => Expression.Convert(p, typeof(object))));
             var call = Expression.Call(Expression.Constant(new LuaCall(env, fn, invoke.ReturnType)), typeof(LuaCall).GetMethod("Invoke"), args);
             Expression body = invoke.ReturnType == typeof(void) ? (Expression)call : Expression.Convert(call, invoke.ReturnType);
-            return Expression.Lambda(type, body, ps).Compile();
+            return delegates[key] = Expression.Lambda(type, body, ps).Compile();
         }
 
         sealed class LuaCall
@@ -357,11 +365,12 @@ namespace XLua
                         }
                     }
                 }
-                if (obj != null && index.Type == DataType.Number && obj is IList list)
-                {
-                    int i = (int)index.Number;
-                    return i >= 0 && i < list.Count ? t.ToLua(list[i]) : DynValue.Nil;
-                }
+                if (obj != null && index.Type == DataType.Number)
+                    foreach (var w in Chain(t, Type, true).Where(w => w.indexer != null))
+                    {
+                        var found = t.State.CallC(w.indexer, new[] { UserData.Create(obj), index });
+                        if (found[0].Boolean) return found[1];
+                    }
                 return reflection.Index(script, obj, index, isDirectMethodCall);
             }
 
@@ -390,6 +399,9 @@ namespace XLua
                             return true;
                         }
                     }
+                if (obj != null && index.Type == DataType.Number)
+                    foreach (var w in Chain(t, Type, true).Where(w => w.newIndexer != null))
+                        if (t.State.CallC(w.newIndexer, new[] { UserData.Create(obj), index, value })[0].Boolean) return true;
                 return reflection.SetIndex(script, obj, index, value, isDirectMethodCall);
             }
 
@@ -407,7 +419,7 @@ namespace XLua
                     var w = t.Wrap(Type);
                     if (w != null && w.creator != null)
                         return DynValue.NewCallback((c, a) => DynValue.NewTuple(t.State.CallC(w.creator, a.GetArray())));
-                    var ctor = reflection.Index(script, null, DynValue.NewString("__new"), false);
+                    var ctor = reflection.Index(script, null, DynValue.NewString("__new"), true);
                     if (ctor != null && !ctor.IsNil())
                         return DynValue.NewCallback((c, a) => script.Call(ctor, a.GetArray().Skip(1).ToArray()));
                 }

@@ -144,5 +144,44 @@ namespace Game.Tests
             g.Get<ILuaUiManager>("ui").ShowMessage("Title", "Text");
             Assert.Equal("Title:Text", g.Get<LuaTable>("ui").Get<LuaTable>("shown").Get<int, string>(1));
         }
+
+        [Fact]
+        public void LuaHandlerRemovedFromAnEventIsNotCalled()
+        {
+            lua.Env.DoString(@"
+                local Manager = CS.Prime31.GoogleIABManager
+                failed = 0
+                function onFailed(result, response) failed = failed + 1 end
+                Manager.purchaseFailedEvent('+', onFailed)");
+            GoogleIAB.purchaseProduct("unknown", "");
+            Frames(1);
+            lua.Env.DoString("CS.Prime31.GoogleIABManager.purchaseFailedEvent('-', onFailed)");
+            GoogleIAB.purchaseProduct("unknown", "");
+            Frames(1);
+            Assert.Equal(1, lua.Env.Global.Get<int>("failed"));
+        }
+
+        [Fact]
+        public void ReflectedClassWithAnIndexerIsCalledAsItsConstructor()
+        {
+            lua.Env.DoString("made = CS.JSONObject('{\"hp\": 250}'):ToString()");
+            Assert.Contains("250", lua.Env.Global.Get<string>("made"));
+        }
+
+        [Fact]
+        public void ListIndexersOfTheWrapReadWriteAndRaiseOutOfRange()
+        {
+            var list = new List<object> { "a", "b", "c" };
+            lua.Env.Global.Set("list", list);
+            lua.Env.DoString(@"
+                first = list[0]
+                list[1] = 'x'
+                ok, err = pcall(function() return list[9] end)");
+            var g = lua.Env.Global;
+            Assert.Equal("a", g.Get<string>("first"));
+            Assert.Equal(new object[] { "a", "x", "c" }, list.ToArray());
+            Assert.False(g.Get<bool>("ok"));
+            Assert.Contains("c# exception", g.Get<string>("err"));
+        }
     }
 }

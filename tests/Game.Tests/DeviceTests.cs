@@ -57,7 +57,7 @@ namespace Game.Tests
 
             Assert.Equal(AndroidDevice.PackageName, NativeHelper.GetBundleId());
             Assert.Equal("1.0.0", AndroidHelper.GetPackageValue("version"));
-            Assert.Equal("Survival Tactics", AndroidHelper.GetPackageValue("name"));
+            Assert.Equal("Game", AndroidHelper.GetPackageValue("name"));
             Assert.Equal("google", AndroidHelper.GetPackageValue("channel"));
             Assert.Null(AndroidHelper.GetPackageValue("missing"));
             AndroidDevice.MetaData = null;
