@@ -87,15 +87,14 @@ function hotfixManager:Download(index)
     local shown = -1
     hotfix:DownloadAndSaveAsync(self.url .. file.path, path, function(err)
         if err and err ~= "" then
-            self:Discard()
+            self:Discard(path)
             self:Finish("ErrorVersionFile", self.url .. file.path)
             return
         end
         local md5 = hotfix:GetFileMD5(path)
         if md5 ~= file.md5 then
             print("hotfix: " .. file.path .. " md5 " .. md5 .. " does not match " .. file.md5)
-            table.insert(self.fetched, file.path)
-            self:Discard()
+            self:Discard(path)
             self:Finish("ErrorVersionFile", md5)
             return
         end
@@ -110,7 +109,8 @@ function hotfixManager:Download(index)
 end
 
 -- A failed update leaves nothing in the download folder, so a later update moves in only its own files.
-function hotfixManager:Discard()
+function hotfixManager:Discard(path)
+    CS.System.IO.File.Delete(path)
     for _, fetched in ipairs(self.fetched) do
         CS.System.IO.File.Delete(downloadDir .. "/" .. fetched)
     end
