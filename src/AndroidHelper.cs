@@ -370,19 +370,22 @@ public class AndroidHelper
 	}
 
 	/// <summary>
-	/// Has no try/catch, so JNI exceptions reach the caller. Builder calls return the builder,
-	/// which is why the return type is AndroidJavaObject.
+	/// The dialog is built and shown on the Android UI thread. Has no try/catch, so JNI exceptions
+	/// are not caught. Builder calls return the builder, which is why the return type is
+	/// AndroidJavaObject.
 	/// </summary>
 	public static void ShowAlert(string title, string content, string buttonOK, System.Action action)
 	{
 		var unityPlayer = new AndroidJavaClass("com.unity3d.player.UnityPlayer");
 		var context = unityPlayer.GetStatic<AndroidJavaObject>("currentActivity");
+		context.Call("runOnUiThread", new AndroidJavaRunnable(() => {
         var builder = new AndroidJavaObject("android.app.AlertDialog$Builder",context);
 		builder.Call<AndroidJavaObject>("setTitle", toJavaString (title));
 		builder.Call<AndroidJavaObject>("setMessage", toJavaString (content));
 		// A null action is allowed. The listener still dismisses the dialog.
 		builder.Call<AndroidJavaObject>("setPositiveButton", toJavaString(buttonOK), new DialogInterfaceOnClickListenerListener(action));
 		builder.Call<AndroidJavaObject>("show");
+		}));
     }
     
     /// <summary>
@@ -392,6 +395,7 @@ public class AndroidHelper
 	{
 		var unityPlayer = new AndroidJavaClass("com.unity3d.player.UnityPlayer");
 		var context = unityPlayer.GetStatic<AndroidJavaObject>("currentActivity");
+		context.Call("runOnUiThread", new AndroidJavaRunnable(() => {
 		var builder = new AndroidJavaObject("android.app.AlertDialog$Builder",context);
 		builder.Call<AndroidJavaObject>("setTitle", toJavaString (title));
 		builder.Call<AndroidJavaObject>("setMessage", toJavaString (content));
@@ -400,6 +404,7 @@ public class AndroidHelper
 		builder.Call<AndroidJavaObject>("setNegativeButton", toJavaString(buttonCancel), new DialogInterfaceOnClickListenerListener(actionCancel));
 
 		builder.Call<AndroidJavaObject>("show");
+		}));
 	}
 	// Helpshift SDK
 	public static void InitHelpShift(string apiKey,string domain,string appId)

@@ -46,8 +46,8 @@ public class FPSCounter : MonoBehaviour
 	private void Update()
 	{
 		// Adds the frame rate of this single frame, scaled by time scale. At deltaTime 0.02 and
-		// timeScale 1 it adds 50; at timeScale 0 it adds nothing.
-		accum += Time.timeScale / Time.deltaTime;
+		// timeScale 1 it adds 50; at timeScale 0 deltaTime is 0 and it adds nothing.
+		if (Time.deltaTime > 0) accum += Time.timeScale / Time.deltaTime;
 		frames++;
 	}
 

@@ -38,7 +38,8 @@ public class HotFixMain : MonoBehaviour {
             Destroy(gameObject);
             lua.Dispose();
         }
-        catch (Exception) {
+        catch (Exception e) {
+            Debug.LogException(e);
         }
 
         Main.LoadApp(hotfixParam);
@@ -94,6 +95,7 @@ public class HotfixMethod {
             yield return www;
             Debug.LogFormat("{0} : {1}", newFileName, www.text);
             act(www.text);
+            www.Dispose();
         }
         else {
             string tex = string.Empty;
@@ -118,20 +120,23 @@ public class HotfixMethod {
         }
 
         act(www.text);
+        www.Dispose();
     }
 
     static IEnumerator InternalDownloadAndSaveAsync(string url, string path, Action<string> act, Action<string, int> progress) {
         WWW www = new WWW(url);
+        Action report = null;
 
         if (progress != null) {
-            HotFixMain.Instance.DownloadAndSaveAsync = delegate() {
+            report = delegate() {
                 progress(www.url, (int)(www.progress * 100));
             };
+            HotFixMain.Instance.DownloadAndSaveAsync += report;
         }
 
         yield return www;
 
-        HotFixMain.Instance.DownloadAndSaveAsync = null;
+        HotFixMain.Instance.DownloadAndSaveAsync -= report;
 
         if (string.IsNullOrEmpty(www.error)) {
             var dir = Path.GetDirectoryName(path);
@@ -143,6 +148,7 @@ public class HotfixMethod {
         }
 
         act(www.error);
+        www.Dispose();
     }
 
     public string streamingAssetsPath {

@@ -22,7 +22,7 @@ public class PlayVideo : MonoBehaviour
         Debug.LogFormat("PlayMovie.End : " + System.DateTime.Now.ToString("HH:mm:ss"));
         if (onPlayEnd != null)
             onPlayEnd();
-
+        Destroy(gameObject);
     }
 
     /// <summary>

@@ -31,7 +31,7 @@ public class SqLiteHelper : IDisposable
     // close connection to db
     public void Close()
     {
-        // Needs an open connection. Dispose also ends up here.
+        // Needs an open connection. Dispose ends up here only when one is open.
         dbConnection.Close();
         // Clearing the pools releases the pooled handles that could keep the database file open.
         SqliteConnection.ClearAllPools();
@@ -57,7 +57,8 @@ public class SqLiteHelper : IDisposable
 
     public void Dispose()
     {
-        Close();
+        if (dbConnection != null)
+            Close();
     }
 }
 
@@ -73,7 +74,8 @@ internal class SqliteQueryResult : IDisposable, IQueryResult
     {
         command = connect.CreateCommand();
         command.CommandText = queryString;
-        dataReader = command.ExecuteReader();
+        try { dataReader = command.ExecuteReader(); }
+        catch (Exception) { command.Dispose(); throw; }
     }
 
     public bool Read()

@@ -615,10 +615,6 @@ namespace DalneRio {
 			if (loginFlowDone) {
 				loginFlowDone = false;
 
-				// The auto-guest flag is stored before the request, so SendEntrance later adds
-				// m=guest and getUserId adds its prefix.
-				setAutoGuest (true);
-
 				StartCoroutine (SendLoginGuest (PlayerPrefs.GetString ("6wAccessToken")));
 
 			} else {
@@ -841,13 +837,16 @@ namespace DalneRio {
 					target = SWSDKCore.JsonParseString (json, "target", false);
 
 					SWSDKDebug.Log ("SWAccessManager HandleEntranceJson (guest) userId: " + userId + ", accessToken: " + (accessToken != null ? "<hidden>" : "null") + ", inGameUrl: " + inGameUrl + ", target: " + target);
+					// Read before UpdateUserInfo stores this response's token: an auto guest becomes a
+					// real account only when a session was already held in memory.
+					bool heldSession = !string.IsNullOrEmpty (userInfo.accessToken);
 
 					if (silentCallback == null) {
 						if (action.ToLower().Equals("none") && accessToken != null && inGameUrl != null) {
 							UpdateUserInfo (userId.ToString (), accessToken, inGameUrl, false);
 
 
-							if (getAutoGuest () && !string.IsNullOrEmpty (userInfo.accessToken)) {
+							if (getAutoGuest () && heldSession) {
 								afterLoginSuccessRealAccount (false);
 							} else {
 								afterLoginSuccess (false);
@@ -872,7 +871,7 @@ namespace DalneRio {
 							UpdateUserInfo (userId.ToString (), accessToken, inGameUrl, false);
 
 
-							if (getAutoGuest () && !string.IsNullOrEmpty (userInfo.accessToken)) {
+							if (getAutoGuest () && heldSession) {
 								afterLoginSuccessRealAccount (false);
 							} else {
 								afterLoginSuccess (false);
@@ -962,6 +961,9 @@ namespace DalneRio {
 					SWSDKDebug.Log ("SWAccessManager HandleEntranceJsonMguest (guest) userId: " + userId + ", accessToken: " + (accessToken != null ? "<hidden>" : "null") + ", inGameUrl: " + inGameUrl + ", target: " + target);
 
 					if (action.ToLower().Equals("none") && accessToken != null && inGameUrl != null) {
+						// The auto-guest flag is stored only once the guest exists, before the
+						// session, so SendEntrance later adds m=guest and getUserId adds its prefix.
+						setAutoGuest (true);
 						UpdateUserInfo (userId.ToString (), accessToken, inGameUrl, false);
 
 

@@ -183,12 +183,12 @@ namespace DalneRio
                 return;
             }
 
-            // String.Format writes val with the current culture, so 1.99 becomes "1,99" where the
-            // decimal separator is a comma. productId, currency and receipt must be non-null.
+            // val is written with the invariant culture, so 1.99 stays "1.99" where the decimal
+            // separator is a comma. productId, currency and receipt must be non-null.
             string url = String.Format("{0}&event=purchase&item={1}&val={2}&currency={3}&receipt={4}",
                 BaseUrl(),
                 Uri.EscapeDataString(productId),
-                val,
+                val.ToString(System.Globalization.CultureInfo.InvariantCulture),
                 Uri.EscapeDataString(currency),
                 Uri.EscapeDataString(receipt)
                 );
@@ -215,7 +215,7 @@ namespace DalneRio
             string url = String.Format("{0}&event=vi&item={1}&val={2}&currency={3}&qty={4}&tag={5}",
                 BaseUrl(),
                 Uri.EscapeDataString(productId),
-                val,
+                val.ToString(System.Globalization.CultureInfo.InvariantCulture),
                 Uri.EscapeDataString(currency),
                 qty,
                 Uri.EscapeDataString(tag)

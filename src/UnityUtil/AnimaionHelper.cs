@@ -26,9 +26,9 @@ public static void shake(Transform transform){
 		});
 
 		// Completes every tween on this transform, including ones still paused, and fires their
-		// callbacks.
+		// callbacks. The lookup gives null when there are none.
 		var tweens = DOTween.TweensByTarget(transform,true);
-		for (int i = 0; i < tweens.Count; i++)
+		for (int i = 0; tweens != null && i < tweens.Count; i++)
 		{
 			var isComplete = tweens[i].IsComplete();
 			tweens[i].Complete(true);

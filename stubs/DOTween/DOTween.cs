@@ -156,15 +156,16 @@ namespace DG.Tweening
 
         public static Sequence Sequence() { return Play(new Sequence()); }
 
-        /// <summary>The running tweens whose target is the given object (tweens inside a sequence are the sequence's).</summary>
+        /// <summary>The running tweens whose target is the given object (tweens inside a sequence are the sequence's); null when there are none, as the library answers.</summary>
         public static List<Tween> TweensByTarget(object target, bool playingOnly = false)
         {
-            return active.Where(t => ReferenceEquals(t.target, target)).ToList();
+            var tweens = active.Where(t => ReferenceEquals(t.target, target)).ToList();
+            return tweens.Count == 0 ? null : tweens;
         }
 
         public static int Complete(object targetOrId, bool withCallbacks = false)
         {
-            var tweens = TweensByTarget(targetOrId);
+            var tweens = TweensByTarget(targetOrId) ?? new List<Tween>();
             foreach (var t in tweens) t.Complete(withCallbacks);
             return tweens.Count;
         }

@@ -124,6 +124,9 @@ namespace UnityEngine
             lock (uiThread) uiThread.Enqueue(runnable);
         }
 
+        /// <summary>True while a runnable runs on the UI thread; a dialog can be shown only then.</summary>
+        internal static bool OnUiThread;
+
         internal static void RunUiThread()
         {
             RunTabs();
@@ -131,7 +134,8 @@ namespace UnityEngine
             {
                 AndroidJavaRunnable r;
                 lock (uiThread) { if (uiThread.Count == 0) return; r = uiThread.Dequeue(); }
-                r();
+                OnUiThread = true;
+                try { r(); } finally { OnUiThread = false; }
             }
         }
     }

@@ -259,7 +259,12 @@ namespace UnityEngine
             public DialogBuilder setMessage(object message) { dialog.message = Str(message); return this; }
             public DialogBuilder setPositiveButton(object text, AndroidJavaProxy listener) { dialog.buttons[-1] = new KeyValuePair<string, AndroidJavaProxy>(Str(text), listener); return this; }
             public DialogBuilder setNegativeButton(object text, AndroidJavaProxy listener) { dialog.buttons[-2] = new KeyValuePair<string, AndroidJavaProxy>(Str(text), listener); return this; }
-            public Dialog show() { Dialogs.Add(dialog); return dialog; }
+            public Dialog show()
+            {
+                if (!OnUiThread) throw new AndroidJavaException("java.lang.RuntimeException: Can't create handler inside thread that has not called Looper.prepare()");
+                Dialogs.Add(dialog);
+                return dialog;
+            }
         }
 
         /// <summary>HelpShift's config builders: what is set goes into the built config.</summary>

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -208,6 +209,29 @@ namespace Game.Tests
                 sdk.manager.StartEntranceSilent(ok => silent = ok);
                 p.Run(() => silent.HasValue);
                 Assert.False(silent);
+                sdk.manager.StartPreRegQuestAccount();
+                p.Run(() => sdk.events.Count == 2);
+                Assert.False(sdk.manager.getAutoGuest());
+            }
+        }
+
+        [Fact]
+        public void AutoGuestAnsweredAsGuestAtTheNextStartStaysAnAutoGuest()
+        {
+            using (var p = new Player())
+            {
+                string answer = "{\"result\":\"guest\",\"action\":\"none\",\"uid\":7,\"access_token\":\"t7\",\"ingameurl\":\"u\"}";
+                var sdk = Answering(p, answer);
+                sdk.manager.StartPreRegQuestAccount();
+                p.Run(() => sdk.events.Count == 1);
+
+                p.Reset();
+                sdk = Answering(p, answer);
+                sdk.manager.StartEntrance();
+                p.Run(() => sdk.events.Count == 1);
+                Assert.Equal(new[] { "success" }, sdk.events);
+                Assert.True(sdk.manager.getAutoGuest());
+                Assert.Equal("preregguest_7", sdk.manager.getUserId());
             }
         }
 
@@ -244,8 +268,11 @@ namespace Game.Tests
                 SWRestApiHelper.LogFtue(4);
                 SWRestApiHelper.LogTutorialComplete();
                 SWRestApiHelper.LogLevel(5, "main", 30);
-                SWRestApiHelper.LogIapPurchase("gem_pack", 2f, "USD", "receipt");
-                SWRestApiHelper.LogViPurchase("sword", 100f, "gold", 2, "shop");
+                var culture = CultureInfo.CurrentCulture;
+                CultureInfo.CurrentCulture = new CultureInfo("") { NumberFormat = { NumberDecimalSeparator = "," } };
+                SWRestApiHelper.LogIapPurchase("gem_pack", 1.99f, "USD", "receipt");
+                SWRestApiHelper.LogViPurchase("sword", 100.5f, "gold", 2, "shop");
+                CultureInfo.CurrentCulture = culture;
                 SWRestApiHelper.LogFacebookId("fb-9");
                 Engine.Frame(60f);
                 Engine.Frame(60f);
@@ -260,8 +287,8 @@ namespace Game.Tests
                 Assert.Contains("event=ftue&step=4", events);
                 Assert.Contains("event=tutorial&tc=c", events);
                 Assert.Contains("event=lvl&typ=main&val=5&dur=30", events);
-                Assert.Contains("event=purchase&item=gem_pack&val=2&currency=USD&receipt=receipt", events);
-                Assert.Contains("event=vi&item=sword&val=100&currency=gold&qty=2&tag=shop", events);
+                Assert.Contains("event=purchase&item=gem_pack&val=1.99&currency=USD&receipt=receipt", events);
+                Assert.Contains("event=vi&item=sword&val=100.5&currency=gold&qty=2&tag=shop", events);
                 Assert.Contains("event=fbconnect&fbid=fb-9", events);
                 Assert.Contains(events, e => e.StartsWith("event=heartbeat&int=120&hh="));
             }

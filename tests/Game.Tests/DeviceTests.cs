@@ -109,6 +109,8 @@ namespace Game.Tests
             NativeHelper.ShowAlert("Title", "Text", "OK", () => ok++);
             NativeHelper.ShowAlert("Two", "Buttons", "Yes", () => ok++, "No", () => cancel++);
             NativeHelper.ShowAlert("Plain", "Null action", "OK", null);
+            Assert.Empty(AndroidDevice.Dialogs);
+            Engine.Frame(0.03f);
 
             var one = AndroidDevice.Dialogs[0];
             Assert.Equal("Title", one.title);
