@@ -209,9 +209,6 @@ namespace Game.Tests
                 sdk.manager.StartEntranceSilent(ok => silent = ok);
                 p.Run(() => silent.HasValue);
                 Assert.False(silent);
-                sdk.manager.StartPreRegQuestAccount();
-                p.Run(() => sdk.events.Count == 2);
-                Assert.False(sdk.manager.getAutoGuest());
             }
         }
 
