@@ -14,7 +14,7 @@ public class Main : MonoBehaviour
     static bool clearOldHotfix;
 
 
-    //代码启动瀺例
+    //代码启动示例
     void Start()
     {
         Game.Type.ConstValue.Init();
@@ -71,7 +71,6 @@ public class Main : MonoBehaviour
             // and major 3. No match or a bad number gives 0 and 0.
             Regex regex = new Regex(@"(\d+)[ \t]+(\d+)", RegexOptions.Multiline | RegexOptions.Singleline);
             Match mch = regex.Match(version);
-            string branch = mch.Groups[2].Value;
             if (int.TryParse(mch.Groups[1].Value, out minorVersion) && int.TryParse(mch.Groups[2].Value, out majorVersion))
             {
 
@@ -183,7 +182,7 @@ public class Main : MonoBehaviour
         fileList.Add("ui/login.unity3d");
         UnzipAssetBundle(fileList, LoadHotfix);
     }
-    //代码启动瀺例
+    //代码启动示例
     void LoadHotfix()
     {
         Debug.Log("LoadHotfix");
