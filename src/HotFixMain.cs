@@ -16,12 +16,12 @@ public class HotFixMain : MonoBehaviour {
         this.lua.InitLuaEnv();
     }
 
-    internal Action DownloadAndSaveAsync { get; set; }
+    internal Action ReportDownloadProgress { get; set; }
 
     internal void Update() {
         this.lua.Update();
-        if (DownloadAndSaveAsync != null) {
-            DownloadAndSaveAsync();
+        if (ReportDownloadProgress != null) {
+            ReportDownloadProgress();
         }
     }
 
@@ -131,12 +131,12 @@ public class HotfixMethod {
             report = delegate() {
                 progress(www.url, (int)(www.progress * 100));
             };
-            HotFixMain.Instance.DownloadAndSaveAsync += report;
+            HotFixMain.Instance.ReportDownloadProgress += report;
         }
 
         yield return www;
 
-        HotFixMain.Instance.DownloadAndSaveAsync -= report;
+        HotFixMain.Instance.ReportDownloadProgress -= report;
 
         if (string.IsNullOrEmpty(www.error)) {
             var dir = Path.GetDirectoryName(path);
