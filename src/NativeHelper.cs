@@ -141,16 +141,14 @@ public class NativeHelper
 
 #endregion
 
-    public static bool DecompressionFile(string intputFileName, string outputFileName)
+    public static bool DecompressionFile(string inputFileName, string outputFileName)
     {
-        bool ret = ZipHelper.DecompressionFile(intputFileName, outputFileName);
-        return ret;
+        return ZipHelper.DecompressionFile(inputFileName, outputFileName);
     }
 
     public static bool DecompressionData(byte[] input, string outputFileName)
     {
-        bool ret = ZipHelper.DecompressionData(input, outputFileName);
-        return ret;
+        return ZipHelper.DecompressionData(input, outputFileName);
     }
 
     /// <summary>
