@@ -260,8 +260,8 @@ public class AndroidHelper
 			} else if ("name" == key) {
                 result = packageInfo.Get<AndroidJavaObject>("applicationInfo").Call<string>("loadLabel", packageMgr);
 			} else {
-				var classNative = new AndroidJavaClass ("android.content.pm.PackageManager");
-				int meta = classNative.GetStatic<int> ("GET_META_DATA");
+				var packageManagerClass = new AndroidJavaClass ("android.content.pm.PackageManager");
+				int meta = packageManagerClass.GetStatic<int> ("GET_META_DATA");
 
 				var appInfo = packageMgr.Call<AndroidJavaObject> ("getApplicationInfo", PackageName, meta);
 				// getString returns null for a missing key. A null metaData bundle throws here,
@@ -282,8 +282,7 @@ public class AndroidHelper
     private static string InternalGetPackageName () {
 		var unityPlayer = new AndroidJavaClass("com.unity3d.player.UnityPlayer");
 		var context = unityPlayer.GetStatic<AndroidJavaObject>("currentActivity");
-		string packageName = context.Call<string>("getPackageName");
-		return packageName;
+		return context.Call<string>("getPackageName");
 	}
 
     /// <summary>
@@ -534,11 +533,11 @@ public class AndroidHelper
             var intent = new AndroidJavaClass("android.content.Intent");
             string ACTION_VIEW = intent.GetStatic<string>("ACTION_VIEW");
             // Uses the web URL, which Android can pass to the store app or to a browser.
-            var packageName = "https://play.google.com/store/apps/details?id="+PackageName;
+            var storeUrl = "https://play.google.com/store/apps/details?id="+PackageName;
             var uri = new AndroidJavaClass("android.net.Uri");
-            var intentObject = uri.CallStatic<AndroidJavaObject>("parse", packageName);
-            var intent1 = new AndroidJavaObject("android.content.Intent", ACTION_VIEW, intentObject);
-            currentActivity.Call("startActivity", intent1);			
+            var storeUri = uri.CallStatic<AndroidJavaObject>("parse", storeUrl);
+            var viewIntent = new AndroidJavaObject("android.content.Intent", ACTION_VIEW, storeUri);
+            currentActivity.Call("startActivity", viewIntent);			
 		} catch (Exception e) {
 				Debug.LogError("OpenGooglePlayStore : "+e);
 			}
@@ -553,9 +552,9 @@ public class AndroidHelper
 			AndroidJavaObject activity = GetCurrentActivity();
 			var CLIPBOARD_SERVICE = new AndroidJavaClass("android.content.Context").GetStatic<string>("CLIPBOARD_SERVICE");
             var clipboardManager = activity.Call<AndroidJavaObject>("getSystemService", CLIPBOARD_SERVICE);
-			var newPlainText = new AndroidJavaClass("android.content.ClipData");
+			var clipDataClass = new AndroidJavaClass("android.content.ClipData");
 			// The clip label is always "playerId", whatever text is copied.
-			var clipData = newPlainText.CallStatic<AndroidJavaObject>("newPlainText", toJavaString("playerId"), toJavaString(text));
+			var clipData = clipDataClass.CallStatic<AndroidJavaObject>("newPlainText", toJavaString("playerId"), toJavaString(text));
 			clipboardManager.Call("setPrimaryClip", clipData);
 		});
  }
