@@ -480,7 +480,7 @@ namespace DalneRio {
 
 			int preRegQuestInt = PlayerPrefs.GetInt ("6wAutoGuest");
 			// Only a saved value of 1 counts as true. A missing key reads as 0.
-			userInfo.isPreRegQuest = (preRegQuestInt != 1 ? false : true);
+			userInfo.isPreRegQuest = (preRegQuestInt == 1);
 
 
 			userInfo.playerProfileId = PlayerPrefs.GetString ("6wPlayerProfileId");
@@ -499,7 +499,7 @@ namespace DalneRio {
 		}
 
 		/// <summary>
-		/// Creates a request to the entrance with the given access tokedn
+		/// Creates a request to the entrance with the given access token
 		/// </summary>
 		private IEnumerator SendEntrance(string accessToken, Action<bool> silentCallback = null){
 			// This is indexed by the enum value, so LanguageCode and languageCodeToString must
@@ -508,8 +508,7 @@ namespace DalneRio {
 			string deviceIdentifier = SWSDKCore.GetGUDID ();
 			string deviceModel = SystemInfo.deviceModel;
 			string deviceOperatingSystem = SystemInfo.operatingSystem;
-			string platform = string.Empty;
-            platform = "gp";
+			string platform = "gp";
             
 
 			//remove https:// if url includes "https://"
@@ -623,15 +622,14 @@ namespace DalneRio {
 		}
 
 		/// <summary>
-		/// Create a Pre RegQuest Login without access tokedn
+		/// Create a Pre RegQuest Login without access token
 		/// </summary>
 		private IEnumerator SendLoginGuest(string accessToken){
 			var language = languageCodeToString [(int)languageCode];
 			var deviceIdentifier = SWSDKCore.GetGUDID ();
 			var deviceModel = SystemInfo.deviceModel;
 			var deviceOperatingSystem = SystemInfo.operatingSystem;
-			string platform = string.Empty;
-            platform = "gp";
+			string platform = "gp";
 
 
 			//remove https:// if url includes "https://"
@@ -1156,7 +1154,7 @@ namespace DalneRio {
 			}
 		}
 
-		private static AndroidJavaRunnable dt;
+		private static AndroidJavaRunnable dismissRunnable;
 
 		private void DisplayChromeCustomTabs(string url) {
 			// Android activities must be started on the UI thread, not Unity's thread.
@@ -1167,7 +1165,7 @@ namespace DalneRio {
 
 		private void DismissChromeCustomTabs() {
 			// The stop runnable is created once and reused for every dismiss.
-			SWSDKCore.currentActivity.Call("runOnUiThread", (dt ?? (dt = new AndroidJavaRunnable(() => {
+			SWSDKCore.currentActivity.Call("runOnUiThread", (dismissRunnable ?? (dismissRunnable = new AndroidJavaRunnable(() => {
 				customTabsActivity.CallStatic ("stopActivity");
 			}))));
 		}
