@@ -137,7 +137,7 @@ namespace DalneRio
             }
 
             string url = String.Format("{0}&event=tutorial&tc=c",
-                BaseUrl().ToString()
+                BaseUrl()
                 );
 
             SWSDKDebug.Log("SWRestApiHelper LogTutorialComplete: " + url);
@@ -268,7 +268,7 @@ namespace DalneRio
             int seconds = now.Second;
 
             // 120 seconds
-            float duration = 120;
+            float duration = SWSDKCore.heartbeatInterval;
 
             // The 120-second duration is sent as int=120.
             string url = String.Format("{0}&event=heartbeat&int={1}&hh={2}&mm={3}&ss={4}",
