@@ -108,21 +108,16 @@ public class FPSCounter : MonoBehaviour
 		// Already reported in MB, so it is not divided.
 		int systemMemorySize = SystemInfo.systemMemorySize;
 
-		string str2 = monoUsedSizeLong.ToString() + "MB";
 		GUI.Label(new Rect(10, -startRect.height / 2 + 50, startRect.width, startRect.height),
-			"MonoUsedMemory: " + str2, style);
-		string str3 = totalAllocatedMemoryLong.ToString() + "MB";
+			"MonoUsedMemory: " + monoUsedSizeLong + "MB", style);
 		GUI.Label(new Rect(10, -startRect.height / 2 + 75, startRect.width, startRect.height),
-			"TotalAllocatedMemory: " + str3, style);
-		string str4 = totalUnusedReservedMemoryLong.ToString() + "MB";
+			"TotalAllocatedMemory: " + totalAllocatedMemoryLong + "MB", style);
 		GUI.Label(new Rect(10, -startRect.height / 2 + 100, startRect.width, startRect.height),
-			"UnusedReservedMemory: " + str4, style);
-		string str5 = totalReservedMemoryLong.ToString() + "MB";
+			"UnusedReservedMemory: " + totalUnusedReservedMemoryLong + "MB", style);
 		GUI.Label(new Rect(10, -startRect.height / 2 + 125, startRect.width, startRect.height),
-			"ReservedMemory: " + str5, style);
-		string str6 = systemMemorySize.ToString() + "MB";
+			"ReservedMemory: " + totalReservedMemoryLong + "MB", style);
 		GUI.Label(new Rect(10, -startRect.height / 2 + 150, startRect.width, startRect.height),
-			"SystemMemeory: " + str6, style);
+			"SystemMemeory: " + systemMemorySize + "MB", style);
 
 		if (allowDrag)
 		{
