@@ -96,19 +96,19 @@ public class DelayCallAction
         delayCall.RemoveAll(RemoveAllOp);
     }
 
-    private static bool RemoveAllOp(DelayCallItem act)
+    private static bool RemoveAllOp(DelayCallItem call)
     {
         //跳过第一帧
-        if (act.frame == Time.frameCount)
+        if (call.frame == Time.frameCount)
         {
             return false;
         }
 
         // Fires once leftTime reaches zero or below. A delay of 0 fires on the first Update in a
         // later frame.
-        if (0 >= act.leftTime)
+        if (0 >= call.leftTime)
         {
-            act.act.Invoke(act.id);
+            call.act.Invoke(call.id);
             return true;
         }
         else
