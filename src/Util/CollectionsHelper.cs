@@ -110,32 +110,32 @@ namespace Util
             IEnumerator<T> enumerator = values.GetEnumerator();
 
             // Same rules as MaxElement: empty gives default(T), and ties keep the first element.
-            T maxElement = enumerator.MoveNext() ? enumerator.Current : default(T);
+            T minElement = enumerator.MoveNext() ? enumerator.Current : default(T);
 
             Comparer<TResult> comparer = Comparer<TResult>.Default;
 
             while (enumerator.MoveNext())
             {
-                if (comparer.Compare(func(maxElement), func(enumerator.Current)) > 0)
+                if (comparer.Compare(func(minElement), func(enumerator.Current)) > 0)
                 {
-                    maxElement = enumerator.Current;
+                    minElement = enumerator.Current;
                 }
             }
 
-            return maxElement;
+            return minElement;
         }
 
         /// <summary>
         /// Lazy: the predicate runs only while the result is enumerated, and runs again on every
         /// enumeration.
         /// </summary>
-        public static IEnumerable<T> FindAll<T>(this IEnumerable<T> source, System.Func<T, bool> math)
+        public static IEnumerable<T> FindAll<T>(this IEnumerable<T> source, System.Func<T, bool> match)
         {
             using (var iter = source.GetEnumerator())
             {
                 while (iter.MoveNext())
                 {
-                    if (math(iter.Current))
+                    if (match(iter.Current))
                     {
                         yield return iter.Current;
                     }

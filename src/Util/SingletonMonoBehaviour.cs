@@ -28,8 +28,7 @@ namespace Util
         /// </summary>
         public static void OpenView(string path)
         {
-            if (
-                Instance == null)
+            if (Instance == null)
             {
                 GameObject prefab = Resources.Load(path) as GameObject;
                 prefGo = UnityEngine.Object.Instantiate(prefab) as GameObject;
@@ -47,7 +46,7 @@ namespace Util
             // Instance stays null until the first Awake has run.
             if (_instance == null)
             {
-                _instance = (T)(object)this;
+                _instance = (T)this;
                 Exists = true;
             }
             else if (_instance != this)
