@@ -99,7 +99,7 @@ public class iOSHelper
             }
             Debug.LogErrorFormat("NotificationToken = {0}", token);
             // A null onToken is skipped.
-            Util.Helper.InvokeAction(onToken, token); ;
+            Util.Helper.InvokeAction(onToken, token);
         });
         // The listener is added before the request, so a reply that arrives during the request is
         // not missed.

@@ -127,12 +127,12 @@ namespace SyvoTra {
             }
 
             //If there's some residual velocity, apply it to the camera position.
-            Vector3 moveDeltaV2tmp = (-cameraScrollVelocity) * deltaTime;
+            Vector3 moveDelta = (-cameraScrollVelocity) * deltaTime;
             // Samples are last minus current, hence the negation. Residual drift applies even
             // while dragging, and the result is clamped.
             Vector3 finalPos = transform.position;
-            finalPos.x += moveDeltaV2tmp.x;
-            finalPos.z += moveDeltaV2tmp.z;
+            finalPos.x += moveDelta.x;
+            finalPos.z += moveDelta.z;
             transform.position = GetClampToBoundaries(finalPos);
             MainValue.mxLuaMain.OnCameraPosition (transform);
         }

@@ -30,7 +30,6 @@ public static void shake(Transform transform){
 		var tweens = DOTween.TweensByTarget(transform,true);
 		for (int i = 0; tweens != null && i < tweens.Count; i++)
 		{
-			var isComplete = tweens[i].IsComplete();
 			tweens[i].Complete(true);
 		}
 
